@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using CYVITIX.Service.Base.Models;
-using CYVITIX.Service.Base.Models.Requests;
 
 
 namespace CYVITIX.CallLogContext.Contract.Models

@@ -13,7 +13,7 @@ public class DiscoveryTests
     /// Resolves the discovery client the way a host does: the module's [SingletonService] classes
     /// registered through ServiceRegister.
     /// </summary>
-    private static IDiscoverableService<ICallLogContextService> Discovery(string? address)
+    internal static IDiscoverableService<ICallLogContextService> Discovery(string? address)
     {
         var configuration = new ConfigurationBuilder()
             .AddInMemoryCollection(new Dictionary<string, string?> { ["Services:CYVITIX.CallLogContext"] = address })

@@ -46,6 +46,18 @@ public class HttpJobTests(GatewayFixture fixture) : IClassFixture<GatewayFixture
     }
 
     [Fact]
+    public async Task SyncRejectsAnInvertedRangeAndAllTenantsWithoutAStream()
+    {
+        var http = fixture.Http("sync-errors");
+        var inverted = await http.PostAsJsonAsync("sync-call-records", new { startTime = DateTime.UtcNow, endTime = DateTime.UtcNow.AddHours(-1) });
+        var allTenants = await http.PostAsJsonAsync("sync-call-records", new { startTime = DateTime.UtcNow.AddHours(-1), endTime = DateTime.UtcNow, tenantCode = "ALL" });
+
+        Assert.Equal(400, (int)inverted.StatusCode);
+        Assert.Equal(400, (int)allTenants.StatusCode);
+        Assert.Contains("StreamName", await allTenants.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
     public async Task AssignAccountLinksTheSessionsCall()
     {
         var http = fixture.Http("assign");

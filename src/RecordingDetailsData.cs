@@ -45,15 +45,14 @@ public class RecordingDetailsData
     public string RecordingCallSid { get; set; } = string.Empty;
 
     /// <summary>
-    /// Backing field; empty means derive the URL from LossyRecordingUrl on the next read.
+    /// Backing field; empty means derive the URL from LossyRecordingUrl on each read.
     /// </summary>
     private string _micRecordingUrl = string.Empty;
     [DataMember(Order = 11)]
     [AttachSharedAccessToken]
     public string MicRecordingUrl
     {
-        // The derived value is cached on first read, so a later change to LossyRecordingUrl does
-        // not update it unless this is reset to empty.
+        // The derived value is not stored, so it follows later changes to LossyRecordingUrl.
         get
         {
             // Calculate mic recording URL from LossyRecordingUrl if not explicitly set
@@ -61,12 +60,11 @@ public class RecordingDetailsData
             {
                 // Insert -mic before the file extension
                 // e.g., syncmd/.../file.mp3 -> syncmd/.../file-mic.mp3
-                var extension = LossyRecordingUrl[^4..];
-                // Assumes the last four characters are a dot plus a three-letter extension:
-                // "a/file.mp3" gives base "a/file" and the result "a/file-mic.mp3". A value
-                // shorter than four characters throws when sliced.
-                var baseUrl = LossyRecordingUrl[..^4];
-                _micRecordingUrl = $"{baseUrl}-mic.{extension[1..]}";
+                var extension = Path.GetExtension(LossyRecordingUrl);
+                // The extension keeps its dot and may be of any length, or empty:
+                // "a/file.mp3" gives base "a/file" and the result "a/file-mic.mp3".
+                var baseUrl = LossyRecordingUrl[..^extension.Length];
+                return $"{baseUrl}-mic{extension}";
             }
             return _micRecordingUrl;
         }
@@ -79,7 +77,7 @@ public class RecordingDetailsData
     [AttachSharedAccessToken]
     public string PhoneRecordingUrl
     {
-        // Same derive-and-cache rule as MicRecordingUrl, with a "-phone" suffix instead.
+        // Same derive rule as MicRecordingUrl, with a "-phone" suffix instead.
         get
         {
             // Calculate phone recording URL from LossyRecordingUrl if not explicitly set
@@ -87,11 +85,10 @@ public class RecordingDetailsData
             {
                 // Insert -phone before the file extension
                 // e.g., syncmd/.../file.mp3 -> syncmd/.../file-phone.mp3
-                var extension = LossyRecordingUrl[^4..];
-                // "a/file.mp3" becomes "a/file-phone.mp3"; a longer extension such as ".webm"
-                // would be split at the wrong point.
-                var baseUrl = LossyRecordingUrl[..^4];
-                _phoneRecordingUrl = $"{baseUrl}-phone.{extension[1..]}";
+                var extension = Path.GetExtension(LossyRecordingUrl);
+                // "a/file.mp3" becomes "a/file-phone.mp3", and "a/file.webm" "a/file-phone.webm".
+                var baseUrl = LossyRecordingUrl[..^extension.Length];
+                return $"{baseUrl}-phone{extension}";
             }
             return _phoneRecordingUrl;
         }

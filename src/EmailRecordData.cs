@@ -9,7 +9,7 @@ namespace CYVITIX.CallLogContext.Contract.Models;
 public class EmailRecordData
 {
     [DataMember(Order = 1)]
-    public string Id { get; set; } = string.Empty!;
+    public string Id { get; set; } = string.Empty;
 
     [DataMember(Order = 2)]
     public string? UserId { get; set; }

@@ -9,7 +9,7 @@ namespace CYVITIX.CallLogContext.Contract.Models;
 public class NoteData
 {
     [DataMember(Order = 1)]
-    public string Id { get; set; } = string.Empty!;
+    public string Id { get; set; } = string.Empty;
 
     [DataMember(Order = 2)]
     public string? Title { get; set; }

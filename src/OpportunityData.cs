@@ -9,7 +9,7 @@ namespace CYVITIX.CallLogContext.Contract.Models;
 public class OpportunityData
 {
     [DataMember(Order = 1)]
-    public string Id { get; set; } = string.Empty!;
+    public string Id { get; set; } = string.Empty;
 
     [DataMember(Order = 2)]
     public string? Name { get; set; }

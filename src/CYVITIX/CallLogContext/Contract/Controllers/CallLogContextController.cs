@@ -26,11 +26,11 @@ public class CallLogContextController : ApiController
     private readonly IDiscoverableService<ICallLogContextService> _callLogContextServiceDiscovery;
     private readonly IRequestData _requestData;
 
-    public CallLogContextController(IDiscoverableService<ICallLogContextService> callLogContextServiceServiceDiscovery,
+    public CallLogContextController(IDiscoverableService<ICallLogContextService> callLogContextServiceDiscovery,
                                                             ILogger<CallLogContextController> logger,
                                                             IRequestData requestData) : base(logger)
     {
-        _callLogContextServiceDiscovery = callLogContextServiceServiceDiscovery;
+        _callLogContextServiceDiscovery = callLogContextServiceDiscovery;
         _requestData = requestData;
     }
 

@@ -25,10 +25,10 @@ public interface ICallLogContextService
  Task<SyncCallRecordsResponse?> SyncCallRecordsAsync(SyncCallRecordsRequest request, CallContext context = default);
 
  /// <summary>
- /// The full attribute name has the same effect as OperationContract. This shares its request and
- /// response types with SyncCallRecordsAsync, so changing those types changes both operations.
+ /// This shares its request and response types with SyncCallRecordsAsync, so changing those types
+ /// changes both operations.
  /// </summary>
- [OperationContractAttribute]
+ [OperationContract]
  Task<SyncCallRecordsResponse?> SyncCallRecordsV2Async(SyncCallRecordsRequest request, CallContext context = default);
 
  [OperationContract]
